@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace nAPI
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Both calls must come before the first window is created, which Application.Run does
+            // here.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1());
+        }
+    }
+}
