@@ -98,9 +98,9 @@ namespace nAPI
                 while (zapis != null);
                 tr.Close();
                 // Renaming the log with a timestamp means the same log is not read twice. The name
-                // uses the current culture and 12-hour time, so two reads within a second, or AM
-                // and PM times, can collide and Move will throw.
-                System.IO.File.Move(logPath, logPath.Replace(".txt", DateTime.Now.ToString(" dd.MM.yyyy h.mm.ss")+".txt"));
+                // uses the current culture and 24-hour time, so two reads within a second can
+                // collide and Move will throw.
+                System.IO.File.Move(logPath, logPath.Replace(".txt", DateTime.Now.ToString(" dd.MM.yyyy HH.mm.ss")+".txt"));
 
             }
             catch (FileNotFoundException)
