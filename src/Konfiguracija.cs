@@ -64,7 +64,7 @@ namespace nAPI
                     {
                         tekstOpcije += node.Parent.Text + " " + kategorija;
                     }
-                    else if (tekstOpcije.Contains(node.Parent.Text))
+                    else if (tekstOpcije.StartsWith(node.Parent.Text + " "))
                     {
                         tekstOpcije += " " + kategorija;
                     }
@@ -119,7 +119,7 @@ namespace nAPI
             {
                 if (node.Checked)
                 {
-                    if (!pKontrole.Contains(node.Parent.Parent.Text))
+                    if (!pKontrole.Contains("\r\n" + node.Parent.Parent.Text + " "))
                         pKontrole += "\r\n" + node.Parent.Parent.Text + " ";
                     if (node.Text == "statistika")
                         pKontrole += node.Parent.Text + " ";

@@ -29,10 +29,11 @@ namespace nAPI
             int broj = 0, argBroj = 0;
             String pomString = "";
             String nazivZapisa="";
+            TextReader tr = null;
             try
             {
                 String zapis;
-                TextReader tr = new StreamReader(logPath);
+                tr = new StreamReader(logPath);
                 do
                 {
                     // Skips empty lines between records. A null at end of file stops both loops.
@@ -48,6 +49,9 @@ namespace nAPI
                         while (broj > 0)
                         {
                             zapis = tr.ReadLine();
+                            // A log cut short ends the record with the lines it has.
+                            if (zapis == null)
+                                break;
                             if(zapis.Contains("\""))
                             {
                                 // The count starts two characters after the quote. For a line like
@@ -98,14 +102,18 @@ namespace nAPI
                 while (zapis != null);
                 tr.Close();
                 // Renaming the log with a timestamp means the same log is not read twice. The name
-                // uses the current culture and 24-hour time, so two reads within a second can
-                // collide and Move will throw.
-                System.IO.File.Move(logPath, logPath.Replace(".txt", DateTime.Now.ToString(" dd.MM.yyyy HH.mm.ss")+".txt"));
+                // uses 24-hour time with milliseconds, so two reads within a second don't collide.
+                System.IO.File.Move(logPath, logPath.Replace(".txt", DateTime.Now.ToString(" dd.MM.yyyy HH.mm.ss.fff")+".txt"));
 
             }
             catch (FileNotFoundException)
             {
                 MessageBox.Show("Proces ne može biti pokrenut u nadziranom načinu!", "Neuspjeh!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            finally
+            {
+                if (tr != null)
+                    tr.Close();
             }
         }
 

@@ -27,6 +27,20 @@ namespace nAPI.Tests
         }
 
         [Fact]
+        public void RoditeljCijeJeImeDioPrethodnogDobivaSvojRedak()
+        {
+            using (TreeView stablo = new TreeView())
+            {
+                TreeNode mreze = stablo.Nodes.Add("Mreže");
+                mreze.Nodes.Add("sendto").Nodes.Add("parametri").Checked = true;
+                mreze.Nodes.Add("send").Nodes.Add("parametri").Checked = true;
+
+                new Konfiguracija(stablo).zapisiKofiguraciju();
+                Assert.Equal(new[] { "1 sendto parametri", "1 send parametri" }, File.ReadAllLines("nAPI.conf"));
+            }
+        }
+
+        [Fact]
         public void BezOznacenihOpcijaVracaNuluIPraznuKonfiguraciju()
         {
             using (Form1 forma = new Form1())

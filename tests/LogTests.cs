@@ -12,7 +12,7 @@ namespace nAPI.Tests
         {
             File.WriteAllText("nAPI-proba.txt", "3 WriteFile\nargumenti: 3, abc, 3\npodaci: \" 2\nab\nc\n\"\npovratna vrijednost: 3\n\n" +
                 "2 WriteFile\nsum_write: 3\nnum_write: 1\n\n2 recv\nbrojprimanja: 2\nukprimljeno: 9\n\n" +
-                "1 GlobalAlloc\nsum: 4096\n\n1 SetTimer\nargumenti: 5\n");
+                "1 GlobalAlloc\nsum: 4096\n\n2 SetTimer\nargumenti: 5\n"); // the last record is cut short
             Log log = new Log("proba");
             log.ucitajLog();
 
@@ -29,7 +29,10 @@ namespace nAPI.Tests
             Assert.Equal("", log.ispisiStat(1));
 
             Assert.False(File.Exists("nAPI-proba.txt"));
-            Assert.Contains(Directory.GetFiles(".", "nAPI-proba *.txt"), f => Regex.IsMatch(f, @"nAPI-proba \d\d\.\d\d\.\d{4} \d\d\.\d\d\.\d\d\.txt$"));
+            File.WriteAllText("nAPI-proba.txt", "1 recv\nbrojprimanja: 2\n");
+            new Log("proba").ucitajLog(); // a second read within the same second
+            Assert.False(File.Exists("nAPI-proba.txt"));
+            Assert.Contains(Directory.GetFiles(".", "nAPI-proba *.txt"), f => Regex.IsMatch(f, @"nAPI-proba \d\d\.\d\d\.\d{4} \d\d\.\d\d\.\d\d\.\d{3}\.txt$"));
         }
     }
 }
