@@ -30,6 +30,7 @@ namespace nAPI.Tests
 
             Assert.False(File.Exists("nAPI-proba.txt"));
             File.WriteAllText("nAPI-proba.txt", "1 recv\nbrojprimanja: 2\n");
+            System.Threading.Thread.Sleep(5); // a Pokreni click runs the injector between two reads
             new Log("proba").ucitajLog(); // a second read within the same second
             Assert.False(File.Exists("nAPI-proba.txt"));
             Assert.Contains(Directory.GetFiles(".", "nAPI-proba *.txt"), f => Regex.IsMatch(f, @"nAPI-proba \d\d\.\d\d\.\d{4} \d\d\.\d\d\.\d\d\.\d{3}\.txt$"));
