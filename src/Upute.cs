@@ -12,8 +12,7 @@ namespace nAPI
         {
             InitializeComponent();
             this.richTextBox1.Text += "\r\nOpcije nadziranja s objašnjenjima:\r\n";
-            TreeNodeCollection nodes = stablo.Nodes;
-            foreach (TreeNode n in nodes)
+            foreach (TreeNode n in stablo.Nodes)
             {
                 ispisiOpcije(n);
             }
