@@ -62,7 +62,7 @@ namespace nAPI
             String[] kontrole = konfiguracija.pronadjiPotrebneKontrole().Split('\n');
             tabControl1.TabPages.Clear();
             tabControl1.TabPages.Add(tabPage1);
-            for (short i = 0; i < 3; i++)
+            for (short i = 0; i < tabovi.Length; i++)
             {
                 ispisi[i].Text = log.ispisiUcitaniLog((short)(i + 2));
                 statistike[i].Text = log.ispisiStat((short)(i + 2));
